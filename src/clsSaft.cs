@@ -26,7 +26,7 @@ namespace DorsaNex
 
     public enum EnumTipoExportacao
     {
-        Integrado, Contabilidade, Faturacao, Autofaturacao, FaturacaoTerceiros, ParcialIntegrado, ParcialFaturacao
+        Integrado, Contabilidade, Faturacao, Autofaturacao, FaturacaoTerceiros, ParcialIntegrado, ParcialFaturacao, ParcialC, ParcialV, ParcialR, ParcialI
     }
 
     frmValidaSaft m_objForm = null;
