@@ -155,7 +155,7 @@ namespace ErpDS100
 
         public StdPlatBS Plat { get; }
         public ErpBS100.ErpContexto Contexto { get; }
-        /// <summary>The SQL committed, in order.</summary>
+        /// <summary>The statements committed, in order.</summary>
         public List<string> SqlExecutado { get; } = new List<string>();
 
         /// <summary>The company's connection; nothing opens it here.</summary>
@@ -170,13 +170,36 @@ namespace ErpDS100
         }
 
         static readonly Regex Verbo = new Regex(@"^\s*(UPDATE|INSERT|DELETE|EXEC|SELECT)\b", RegexOptions.IgnoreCase);
+        static readonly Regex Tabela = new Regex(@"^\s*(?:UPDATE|INSERT(?:\s+INTO)?|DELETE(?:\s+FROM)?)\s+\[?(\w+)\]?", RegexOptions.IgnoreCase);
 
-        /// <summary>Held while a transaction is open; fails as SQL Server would on an unknown verb or an open quote.</summary>
+        /// <summary>The company database's tables; when the host names any, a statement on another fails.</summary>
+        public HashSet<string> Tabelas { get; } = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Runs a batch a statement at a time (a line outside quotes that starts with UPDATE, INSERT, DELETE or
+        /// EXEC starts one), held while a transaction is open. As SQL Server does, an unknown verb or an open
+        /// quote fails the whole batch, and a statement on a table the database lacks fails after the statements
+        /// before it have run.
+        /// </summary>
         public void ExecuteSQL(string sql)
         {
             if (!Verbo.IsMatch(sql)) throw new InvalidOperationException("Incorrect syntax near '" + sql.Trim().Split(' ')[0] + "'.");
             if (sql.Count(ch => ch == '\'') % 2 != 0) throw new InvalidOperationException("Unclosed quotation mark after the character string.");
-            (pendentes ?? SqlExecutado).Add(sql);
+            var instrucoes = new List<string>();
+            bool emTexto = false;
+            foreach (var linha in sql.Split('\r'))
+            {
+                if (!emTexto && (instrucoes.Count == 0 || Tabela.IsMatch(linha) || Regex.IsMatch(linha, @"^\s*EXEC\b", RegexOptions.IgnoreCase))) instrucoes.Add("");
+                instrucoes[instrucoes.Count - 1] += linha + "\r";
+                emTexto ^= linha.Count(ch => ch == '\'') % 2 != 0;
+            }
+            foreach (var instrucao in instrucoes)
+            {
+                if (instrucao.Trim().Length == 0) continue;
+                var m = Tabela.Match(instrucao);
+                if (m.Success && Tabelas.Count > 0 && !Tabelas.Contains(m.Groups[1].Value)) throw new InvalidOperationException("Invalid object name '" + m.Groups[1].Value + "'.");
+                (pendentes ?? SqlExecutado).Add(instrucao.TrimEnd('\r'));
+            }
         }
 
         internal void Inicia() { pendentes = new List<string>(); }

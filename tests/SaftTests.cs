@@ -145,18 +145,19 @@ namespace DorsaNex.Tests
             h.Toolbar("barButtonCorrigir");
             var sql = h.Motor.DSO.SqlExecutado;
             Assert.Equal(2, sql.Count);
-            Assert.Equal("UPDATE Artigo SET Descricao = 'O''Neil' WHERE Artigo = 'A1'\r", sql[0]);
-            Assert.StartsWith("Insert [LogSaft]", sql[1]);
-            Assert.Contains("SELECT 'ana','SAFT PT','UPDATE Artigo SET Descricao = ''O''''Neil''", sql[1]);
+            Assert.Equal("UPDATE Artigo SET Descricao = 'O''Neil' WHERE Artigo = 'A1'", sql[0]);
+            Assert.Equal("Insert [LogSaft]\r([Utilizador], [Processo],[Query])\rSELECT 'ana','SAFT PT','UPDATE Artigo SET Descricao = ''O''''Neil'' WHERE Artigo = ''A1''\r'", sql[1]);
             Assert.Equal(0, erros.DataRowCnt);
 
-            var falha = new Host("E;DI;CLI;C1;1;UPDATE Clientes SET X = '@1@;;;;;;;");
+            var falha = new Host();
+            falha.Motor.DSO.Tabelas.UnionWith(new[] { "Clientes", "LogSaft" });
             falha.Plat.Dialogos.RespostaPergunta = true;
             falha.Valida();
             falha.Toolbar("barButtonCorrigir");
             Assert.Empty(falha.Motor.DSO.SqlExecutado);
+            Assert.EndsWith("Invalid object name 'Artigo'.", falha.Plat.Dialogos.Mensagens.Last());
             Assert.StartsWith("GCP 2835", falha.Plat.Dialogos.Mensagens.Last());
-            Assert.Equal(1, falha.Form.sprErros.DataRowCnt);
+            Assert.Equal(3, falha.Form.sprErros.DataRowCnt);
         }
 
         [Fact]
