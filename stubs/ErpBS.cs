@@ -149,6 +149,7 @@ namespace ErpDS100
     public class ErpDS
     {
         List<string> pendentes;
+        int nivel;
         SqlConnection bdapl;
 
         public ErpDS(StdPlatBS plat, ErpBS100.ErpContexto contexto) { Plat = plat; Contexto = contexto; }
@@ -202,9 +203,10 @@ namespace ErpDS100
             }
         }
 
-        internal void Inicia() { pendentes = new List<string>(); }
-        internal void Termina() { if (pendentes != null) SqlExecutado.AddRange(pendentes); pendentes = null; }
-        internal void Desfaz() { pendentes = null; }
+        /// <summary>Transactions nest: only the outermost commits, and a rollback drops them all.</summary>
+        internal void Inicia() { if (nivel++ == 0) pendentes = new List<string>(); }
+        internal void Termina() { if (--nivel == 0) { SqlExecutado.AddRange(pendentes); pendentes = null; } }
+        internal void Desfaz() { nivel = 0; pendentes = null; }
     }
 }
 

@@ -158,6 +158,9 @@ namespace DorsaNex.Tests
             Assert.EndsWith("Invalid object name 'Artigo'.", falha.Plat.Dialogos.Mensagens.Last());
             Assert.StartsWith("GCP 2835", falha.Plat.Dialogos.Mensagens.Last());
             Assert.Equal(3, falha.Form.sprErros.DataRowCnt);
+            falha.Motor.DSO.Tabelas.Add("Artigo");
+            falha.Toolbar("barButtonCorrigir");
+            Assert.Equal(3, falha.Motor.DSO.SqlExecutado.Count);
         }
 
         [Fact]
