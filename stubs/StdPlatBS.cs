@@ -5,13 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
-using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
-using StdPlatBE100;
-using FpGrid = UpgradeHelpers.Spread.FpSpread;
 
 namespace StdPlatBS100
 {
