@@ -97,8 +97,6 @@ namespace DevExpress.XtraBars
 
     public class BarManager : Component, ISupportInitialize
     {
-        Control form;
-
         public BarManager(IContainer container) { container?.Add(this); }
 
         public ItemList<Bar> Bars { get; } = new ItemList<Bar>();
@@ -107,11 +105,7 @@ namespace DevExpress.XtraBars
         public int MaxItemId { get; set; }
         public event ItemClickEventHandler ItemClick;
 
-        public Control Form
-        {
-            get { return form; }
-            set { form = value; }
-        }
+        public Control Form { get; set; }
 
         public void BeginInit() { }
 
