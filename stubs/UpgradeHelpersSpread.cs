@@ -411,7 +411,7 @@ namespace UpgradeHelpers.Spread
                 var align = Resolve(r, c, "HAlign") is CellHorizontalAlignment a && a == CellHorizontalAlignment.Right ? TextFormatFlags.Right : TextFormatFlags.Left;
                 TextRenderer.DrawText(g, text, Font, Rectangle.Inflate(b, -2, 0), sel ? SystemColors.HighlightText : SystemColors.WindowText, align | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             }
-            if (r == ActiveRowIndex && c == ActiveSheet.ActiveColumnIndex + 1 && Focused)
+            if (r == ActiveRowIndex && c == ActiveSheet.ActiveColumnIndex + 1)
                 ControlPaint.DrawFocusRectangle(g, b);
         }
         #endregion
