@@ -163,7 +163,7 @@ namespace UpgradeHelpers.Spread
 
         public bool Lock
         {
-            get { return Resolve(Row, Col, "Lock") is bool b && b; }
+            get { return IsLocked(Row, Col); }
             set { Apply("Lock", value); }
         }
 
@@ -448,14 +448,20 @@ namespace UpgradeHelpers.Spread
                 selection[selection.Count - 1] = new[] { Math.Min(anchor[0], col), Math.Min(anchor[1], row), Math.Max(anchor[0], col), Math.Max(anchor[1], row) };
             else
             {
-                if ((ModifierKeys & Keys.Control) == 0) selection.Clear();
-                selection.Add(new[] { col, row, col, row });
-                anchor = new[] { col, row };
-                if ((ModifierKeys & Keys.Control) == 0 && CellTypeAt(row, col) == FpCellType.CheckBox && !IsLocked(row, col))
-                    SetText(col, row, IsTrue(GetText(col, row)) ? "0" : "1");
+                bool adds = (ModifierKeys & Keys.Control) != 0;
+                SelectCell(row, col, adds);
+                if (!adds) Toggle(row, col);
             }
             SetActive(row, col);
             Invalidate();
+        }
+
+        /// <summary>Makes one cell the selection, or adds it as a range, and the anchor of shift-clicks.</summary>
+        void SelectCell(int row, int col, bool adds)
+        {
+            if (!adds) selection.Clear();
+            selection.Add(new[] { col, row, col, row });
+            anchor = new[] { col, row };
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
@@ -492,9 +498,7 @@ namespace UpgradeHelpers.Spread
                 default: return;
             }
             SetActive(row, col);
-            selection.Clear();
-            selection.Add(new[] { col, row, col, row });
-            anchor = new[] { col, row };
+            SelectCell(row, col, false);
             Invalidate();
         }
 
@@ -502,10 +506,16 @@ namespace UpgradeHelpers.Spread
         {
             base.OnKeyPress(e);
             int row = ActiveRowIndex, col = ActiveSheet.ActiveColumnIndex + 1;
-            if (e.KeyChar == ' ' && CellTypeAt(row, col) == FpCellType.CheckBox && !IsLocked(row, col))
-                SetText(col, row, IsTrue(GetText(col, row)) ? "0" : "1");
+            if (e.KeyChar == ' ') Toggle(row, col);
             else if (!char.IsControl(e.KeyChar))
                 BeginEdit(row, col, e.KeyChar.ToString());
+        }
+
+        /// <summary>Ticks or unticks an unlocked check box cell.</summary>
+        void Toggle(int row, int col)
+        {
+            if (CellTypeAt(row, col) == FpCellType.CheckBox && !IsLocked(row, col))
+                SetText(col, row, IsTrue(GetText(col, row)) ? "0" : "1");
         }
 
         bool IsLocked(int row, int col)
