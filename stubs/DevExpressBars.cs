@@ -127,6 +127,7 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>A strip item for a bar item; one that opens a sub-menu raises no click of its own.</summary>
         internal ToolStripItem MenuItem(BarItem item, ToolStripItem strip)
         {
             strip.Name = item.Name;
@@ -134,7 +135,8 @@ namespace DevExpress.XtraBars
             strip.Image = item.ImageOptions.Image;
             strip.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             strip.Visible = item.Visibility != BarItemVisibility.Never;
-            strip.Click += (s, e) => ItemClick?.Invoke(this, new ItemClickEventArgs(item));
+            if ((item as BarButtonItem)?.DropDownControl == null)
+                strip.Click += (s, e) => ItemClick?.Invoke(this, new ItemClickEventArgs(item));
             return strip;
         }
     }
@@ -169,17 +171,9 @@ namespace DevExpress.XtraBars
             foreach (var link in LinksPersistInfo)
             {
                 if (link.Item.Visibility == BarItemVisibility.Never) continue;
-                var sub = (link.Item as BarButtonItem)?.DropDownControl;
                 var menuItem = new ToolStripMenuItem();
-                if (sub != null)
-                {
-                    menuItem.Name = link.Item.Name;
-                    menuItem.Text = link.Item.Caption;
-                    menuItem.Image = link.Item.ImageOptions.Image;
-                    sub.Fill(menuItem.DropDownItems);
-                    items.Add(menuItem);
-                }
-                else items.Add(Manager.MenuItem(link.Item, menuItem));
+                (link.Item as BarButtonItem)?.DropDownControl?.Fill(menuItem.DropDownItems);
+                items.Add(Manager.MenuItem(link.Item, menuItem));
             }
         }
 

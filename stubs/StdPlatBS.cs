@@ -153,12 +153,12 @@ namespace StdPlatBS100
 
         public void MostraErro(string mensagem, StdBSTipos.IconId icone, string detalhe)
         {
-            Mostra(mensagem + (string.IsNullOrEmpty(detalhe) ? "" : Environment.NewLine + detalhe), MessageBoxIcon.Error);
+            Mostra(mensagem, MessageBoxIcon.Error, detalhe);
         }
 
         public void MostraMensagem(StdBSTipos.TipoMsg tipo, string mensagem, StdBSTipos.IconId icone, string detalhe, int botoes, bool semCaption)
         {
-            Mostra(mensagem + (string.IsNullOrEmpty(detalhe) ? "" : Environment.NewLine + detalhe), MessageBoxIcon.Information);
+            Mostra(mensagem, MessageBoxIcon.Information, detalhe);
         }
 
         public bool MostraPerguntaSimples(string pergunta)
@@ -178,8 +178,9 @@ namespace StdPlatBS100
             return new StdBSDialogoEspera(janela);
         }
 
-        internal void Mostra(string mensagem, MessageBoxIcon icone)
+        internal void Mostra(string mensagem, MessageBoxIcon icone, string detalhe = "")
         {
+            if (!string.IsNullOrEmpty(detalhe)) mensagem += Environment.NewLine + detalhe;
             Mensagens.Add(mensagem);
             if (Interactivo) MessageBox.Show(mensagem, "", MessageBoxButtons.OK, icone);
         }

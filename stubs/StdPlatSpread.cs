@@ -66,12 +66,11 @@ namespace StdPlatBS100
                 for (int c = 1; c <= g.MaxCols; c++) { g.Col = c; g.Row = r; row[c] = (g.GetText(c, r), g.CellType, g.Lock); }
                 rows.Add(row);
             }
-            Comparison<string> compare = (a, b) =>
-                double.TryParse(a, NumberStyles.Any, CultureInfo.CurrentCulture, out double x) && double.TryParse(b, NumberStyles.Any, CultureInfo.CurrentCulture, out double y)
-                    ? x.CompareTo(y) : string.Compare(a, b, StringComparison.CurrentCultureIgnoreCase);
-            var sorted = sentido == StdBETipos.StdSpreadOrderType.spOrderDescending
-                ? rows.OrderByDescending(x => x[col].text, Comparer<string>.Create(compare)).ToList()
-                : rows.OrderBy(x => x[col].text, Comparer<string>.Create(compare)).ToList();
+            int sinal = sentido == StdBETipos.StdSpreadOrderType.spOrderDescending ? -1 : 1;
+            var comparer = Comparer<string>.Create((a, b) => sinal *
+                (double.TryParse(a, NumberStyles.Any, CultureInfo.CurrentCulture, out double x) && double.TryParse(b, NumberStyles.Any, CultureInfo.CurrentCulture, out double y)
+                    ? x.CompareTo(y) : string.Compare(a, b, StringComparison.CurrentCultureIgnoreCase)));
+            var sorted = rows.OrderBy(x => x[col].text, comparer).ToList();
             g.ReDraw = false;
             for (int r = 1; r <= n; r++)
                 for (int c = 1; c <= g.MaxCols; c++)
