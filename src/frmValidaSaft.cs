@@ -208,6 +208,7 @@ namespace DorsaNex
                 switch (m_enuTipoExportacao)
                 {
                     case clsSaft.EnumTipoExportacao.Integrado:
+                    case clsSaft.EnumTipoExportacao.Contabilidade:
                     case clsSaft.EnumTipoExportacao.ParcialI:
                     case clsSaft.EnumTipoExportacao.ParcialIntegrado:
                         return true;

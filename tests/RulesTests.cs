@@ -53,7 +53,7 @@ namespace DorsaNex.Tests
 
         [Theory]
         [InlineData(clsSaft.EnumTipoExportacao.Integrado, true, true)]
-        [InlineData(clsSaft.EnumTipoExportacao.Contabilidade, false, false)]
+        [InlineData(clsSaft.EnumTipoExportacao.Contabilidade, false, true)]
         [InlineData(clsSaft.EnumTipoExportacao.Faturacao, false, false)]
         [InlineData(clsSaft.EnumTipoExportacao.Autofaturacao, true, false)]
         [InlineData(clsSaft.EnumTipoExportacao.FaturacaoTerceiros, false, false)]

@@ -79,6 +79,12 @@ namespace DorsaNex.Tests
             Assert.Equal(new[] { "CBL 9956", Properties.Resources.SVAT_APRESLIQMISSING, "" }, Host.Column(erros, 9).Skip(3));
             Assert.Equal("Contas sem taxonomia", erros.GetText(4, 6));
 
+            var cbl = new Host(tipo: clsSaft.EnumTipoExportacao.Faturacao, prepara: Svat);
+            var tipos = "000";
+            Assert.False(cbl.Saft.ValidaSAFTContabilidade(new DateTime(2021, 1, 1), new DateTime(2021, 12, 31), false, ref tipos, -1, 1, "2016_302"));
+            Assert.Equal(new[] { "CBL 9957", "CBL 9959", Properties.Resources.GRID_SVAT_DiagnosticTitle }, Host.Column(cbl.Form.sprErros, 3));
+            Assert.Equal(0, cbl.Form.sprAvisos.DataRowCnt);
+
             var fechado = new Host(portaria: "2016_302", prepara: x =>
             {
                 x.Motor.Contabilidade.ExerciciosBloqueados.Add(2021);
