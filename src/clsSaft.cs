@@ -84,7 +84,9 @@ namespace DorsaNex
             InicializaMotores(objPlataforma, objMotor, EnuApl);
 
             // Each call replaces the form, so flags and counts from an earlier validation are not
-            // kept.
+            // kept; the earlier form is disposed.
+            if (m_objForm != null)
+                m_objForm.Dispose();
             m_objForm = frmValidaSaft.CreateInstance(EnuApl, EnuTipoExp, strPortaria);
 
             if (blnMostraForm)
@@ -180,6 +182,7 @@ namespace DorsaNex
                 }
                 else
                 {
+                    if ((object)Geral.g_Plataforma != null)
                         MsgErros = MsgErros + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16442), (object) m_objForm.NumberOfErros) + "\r";
 
                 }

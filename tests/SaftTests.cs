@@ -123,6 +123,9 @@ namespace DorsaNex.Tests
             Assert.False(limpo.Saft.HasErros);
             Assert.False(limpo.Saft.HasWarnings);
             Assert.Equal("", limpo.Saft.DaMsgErros() + limpo.Saft.DaMsgWarnings());
+
+            Geral.g_Plataforma = null;
+            Assert.Equal("", h.Saft.DaMsgErros() + h.Saft.DaMsgWarnings());
         }
 
         [Fact]
