@@ -20,14 +20,14 @@ namespace DorsaNex
 		internal static void ActualizaBD(ErpDS m_objErpDSO, int EnuApl)
 		{
 			SafUpgModulo objUpgModulo = new SafUpgModulo();
-			if ((objUpgModulo != null))
+			if (objUpgModulo != null)
 			{
 				objUpgModulo.Plataforma = m_objErpDSO.Plat;
 				objUpgModulo.Contexto = m_objErpDSO.Contexto;
 
 				// The database name is resolved from the context's company code, so Contexto must
 				// be set before this call.
-				objUpgModulo.ActualizaExercicio(m_objErpDSO.Plat.BaseDados.DaNomeBDdaEmpresa((m_objErpDSO.Contexto.CodEmp)), m_objErpDSO.BDAPL);
+				objUpgModulo.ActualizaExercicio(m_objErpDSO.Plat.BaseDados.DaNomeBDdaEmpresa(m_objErpDSO.Contexto.CodEmp), m_objErpDSO.BDAPL);
 
 				objUpgModulo = null;
 			}

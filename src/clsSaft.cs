@@ -122,30 +122,24 @@ namespace DorsaNex
 
         public bool Valida(DateTime DataInicial, DateTime DataFinal)
         {
-            bool stateReturn = false;
             string TL = "000";
-            stateReturn = Valida(DataInicial, DataFinal, false, ref TL);
-            return stateReturn;
+            return Valida(DataInicial, DataFinal, false, ref TL);
         }
 
         public bool Valida(DateTime DataInicial)
         {
-            bool stateReturn = false;
             string TL = "000";
             // DateTime.FromOADate(0) is the OLE Automation zero date, passed here as the final
             // date when the caller gives only a start date.
-            stateReturn = Valida(DataInicial, DateTime.FromOADate(0), false, ref TL);
-            return stateReturn;
+            return Valida(DataInicial, DateTime.FromOADate(0), false, ref TL);
         }
 
         public bool Valida()
         {
             string TL = "000";
-            bool stateReturn = false;
             // Both dates are the OLE Automation zero date when no range is given; PreencheGrelhas
             // receives them unchanged.
-            stateReturn = Valida(DateTime.FromOADate(0), DateTime.FromOADate(0), false, ref TL);
-            return stateReturn;
+            return Valida(DateTime.FromOADate(0), DateTime.FromOADate(0), false, ref TL);
         }
 
 
@@ -176,14 +170,14 @@ namespace DorsaNex
                 {
                     // The singular message is added only when the platform is set; otherwise the
                     // result stays empty.
-                    if ((object)Geral.g_Plataforma != null)
+                    if (Geral.g_Plataforma != null)
                         MsgErros = MsgErros + Geral.g_Plataforma.Localizacao.DaResString("GCP", 16441) + "\r";
 
                 }
                 else
                 {
-                    if ((object)Geral.g_Plataforma != null)
-                        MsgErros = MsgErros + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16442), (object) m_objForm.NumberOfErros) + "\r";
+                    if (Geral.g_Plataforma != null)
+                        MsgErros = MsgErros + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16442), m_objForm.NumberOfErros) + "\r";
 
                 }
             }
@@ -207,7 +201,7 @@ namespace DorsaNex
                 else
                 {
                     if (Geral.g_Plataforma != null)
-                        MsgWarning = MsgWarning + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16444), (object)m_objForm.NumberOfWarnings) + "\r";
+                        MsgWarning = MsgWarning + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16444), m_objForm.NumberOfWarnings) + "\r";
                 }
             }
             return MsgWarning;
@@ -230,10 +224,10 @@ namespace DorsaNex
         /// </summary>
         void InicializaMotores(StdPlatBS objPlataforma = null, ErpBS100.ErpBS objMotor = null, EnumAplValidador EnuApl = EnumAplValidador.L810)
         {
-            if ((object)objPlataforma != null)
+            if (objPlataforma != null)
                 Geral.g_Plataforma = objPlataforma;
 
-            if ((object)objMotor != null)
+            if (objMotor != null)
             {
                 Geral.g_Motor = objMotor;
                 // The database update runs every time a non-null engine is set, using the
