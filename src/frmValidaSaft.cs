@@ -483,23 +483,23 @@ namespace DorsaNex
             spr.ScrollBars = UpgradeHelpers.Spread.FPScrollBarsConstants.ScrollBarsBoth;
             spr.TextTip = FarPoint.Win.Spread.TextTipPolicy.Floating;
             spr.ClipboardOptions = FarPoint.Win.Spread.ClipboardOptions.ColumnHeaders;
-            stdSpread.FormataCelulaGrelha(spr, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), GRID_Parametro1, -1, 5, blnEnconde); // check box
-            stdSpread.FormataCelulaGrelha(spr, GRID_TipoMensagem, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16448), GRID_Parametro1, -1, 5, true);
-            stdSpread.FormataCelulaGrelha(spr, GRID_Update, "Update", GRID_Parametro1, -1, 5, true); // Update
-            stdSpread.FormataCelulaGrelha(spr, GRID_IdMensagem, "Id Mensagem", GRID_Parametro1, -1, 5, true); // Id Mensagem
-            stdSpread.FormataCelulaGrelha(spr, GRID_Mensagem, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16449), 50, -1, 5); // Mensagem
-            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro1, "Parametro 1", GRID_Parametro1, -1, 5, true); // Parametro1
-            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro2, "Parametro 2", GRID_Parametro1, -1, 5, true); // Parametro2
-            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro3, "Parametro 3", GRID_Parametro1, -1, 5, true); // Parametro3
-            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro4, "Parametro 4", GRID_Parametro1, -1, 5, true); // Parametro4
-            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro5, "Parametro 5", GRID_Parametro1, -1, 5, true); // Parametro5
+            stdSpread.FormataCelulaGrelha(spr, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, blnEnconde); // check box
+            stdSpread.FormataCelulaGrelha(spr, GRID_TipoMensagem, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16448), 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true);
+            stdSpread.FormataCelulaGrelha(spr, GRID_Update, "Update", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Update
+            stdSpread.FormataCelulaGrelha(spr, GRID_IdMensagem, "Id Mensagem", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Id Mensagem
+            stdSpread.FormataCelulaGrelha(spr, GRID_Mensagem, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16449), 50, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT); // Mensagem
+            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro1, "Parametro 1", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Parametro1
+            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro2, "Parametro 2", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Parametro2
+            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro3, "Parametro 3", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Parametro3
+            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro4, "Parametro 4", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Parametro4
+            stdSpread.FormataCelulaGrelha(spr, GRID_Parametro5, "Parametro 5", 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, true); // Parametro5
             stdSpread.FormataCelulaGrelha(spr, GRID_DsgParametro, Geral.g_Plataforma.Localizacao.DaResString("GCP", 1347), 15);
             stdSpread.FormataCelulaGrelha(spr, GRID_DsgTipoErro, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16450), 15);
             strValor = Geral.g_Plataforma.Localizacao.DaResString("GCP", 16451);
             if (blnEnconde)
                 strValor = Geral.g_Plataforma.Localizacao.DaResString("GCP", 16452);
             stdSpread.FormataCelulaGrelha(spr, GRID_ValorSugerido, strValor, 15);
-            stdSpread.FormataCelulaGrelha(spr, GRID_ValorActual, Geral.g_Plataforma.Localizacao.DaResString("GCP", 4395), 15, -1, 5, false, false, true);
+            stdSpread.FormataCelulaGrelha(spr, GRID_ValorActual, Geral.g_Plataforma.Localizacao.DaResString("GCP", 4395), 15, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, false, false, true);
             stdSpread.GRIDFormataCorGrelha(spr);
         }
 
@@ -731,9 +731,9 @@ namespace DorsaNex
                         blnPodeExportar = (Strings.Len(strValorSugerido) > 0) && (Strings.Len(strUpdate) > 0);
                         if (blnPodeExportar)
                         {
-                            stdSpread.FormataCelulaGrelha(spr, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), GRID_Parametro1, -1, GRID_Parametro1, false, false, false, 0, "", i); // check box
+                            stdSpread.FormataCelulaGrelha(spr, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), 10, -1, (int)stdSpread.SS_CELL_TYPE_CHECKBOX, false, false, false, 0, "", i); // check box
                             stdSpread.SetGRID_ValorCelula(spr, i, GRID_Executar, Math.Abs(Geral.g_Plataforma.Utils.FInt(blnPodeExportar)).ToString());
-                            stdSpread.FormataCelulaGrelha(spr, GRID_ValorSugerido, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16451), 15, -1, 1); // Valor Sugerido
+                            stdSpread.FormataCelulaGrelha(spr, GRID_ValorSugerido, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16451), 15, -1, (int)stdSpread.SS_CELL_TYPE_EDIT); // Valor Sugerido
                         }
 
                         spr.Col = GRID_Executar;
@@ -794,10 +794,10 @@ namespace DorsaNex
                 {
                     i++;
 
-                    stdSpread.SetGRID_ValorCelula(spr, i, 3, Geral.g_Plataforma.Localizacao.DaResString("CBL", 9751));
-                    stdSpread.SetGRID_ValorCelula(spr, i, 4, Geral.g_Plataforma.Localizacao.DaResString("CBL", 624));
-                    stdSpread.SetGRID_ValorCelula(spr, i, 5, Geral.g_Plataforma.Utils.FStr(currReg["Conta"]) ?? "");
-                    stdSpread.SetGRID_ValorCelula(spr, i, 9, Geral.g_Plataforma.Localizacao.DaResString("CBL", 9829));
+                    stdSpread.SetGRID_ValorCelula(spr, i, GRID_DsgTipoErro, Geral.g_Plataforma.Localizacao.DaResString("CBL", 9751));
+                    stdSpread.SetGRID_ValorCelula(spr, i, GRID_DsgParametro, Geral.g_Plataforma.Localizacao.DaResString("CBL", 624));
+                    stdSpread.SetGRID_ValorCelula(spr, i, GRID_ValorActual, Geral.g_Plataforma.Utils.FStr(currReg["Conta"]) ?? "");
+                    stdSpread.SetGRID_ValorCelula(spr, i, GRID_Mensagem, Geral.g_Plataforma.Localizacao.DaResString("CBL", 9829));
                 }
 
                 spr.ReDraw = true;
@@ -830,7 +830,7 @@ namespace DorsaNex
                 int max = Grelha.MaxRows;
                 for (i = min; i <= max; i++)
                 {
-                    Grelha.Col = 1;
+                    Grelha.Col = GRID_Executar;
                     Grelha.Row = i;
                     Grelha.CellType = UpgradeHelpers.Spread.FpCellType.CellTypeStaticText;
                 }
@@ -857,7 +857,7 @@ namespace DorsaNex
         /// <param name="spr"></param>
         void FormataMensagem(UpgradeHelpers.Spread.FpSpread spr, int lngLinha)
         {
-            int lngIdMens = Geral.g_Plataforma.Utils.FInt(stdSpread.GetGRID_ValorCelula(spr, lngLinha, 8));
+            int lngIdMens = Geral.g_Plataforma.Utils.FInt(stdSpread.GetGRID_ValorCelula(spr, lngLinha, GRID_IdMensagem));
             string strDefault = stdSpread.GetGRID_ValorCelula(spr, lngLinha, GRID_Mensagem);
             string strValorSugerido = stdSpread.GetGRID_ValorCelula(spr, lngLinha, GRID_ValorSugerido);
             string strParametro = stdSpread.GetGRID_ValorCelula(spr, lngLinha, GRID_Parametro1);
@@ -1207,7 +1207,7 @@ namespace DorsaNex
             int lgcCorrecaoValExec = sprErros.DataRowCnt, i = 0;
             for (i = 1; i <= lgcCorrecaoValExec; i++)
             {
-                if (Geral.g_Plataforma.Utils.FBool(stdSpread.GetGRID_ValorCelula(sprErros, i, 1)))
+                if (Geral.g_Plataforma.Utils.FBool(stdSpread.GetGRID_ValorCelula(sprErros, i, GRID_Executar)))
                 {
                     strSQL = stdSpread.GetGRID_ValorCelula(sprErros, i, GRID_Update);
                     ValorSugerido = stdSpread.GetGRID_ValorCelula(sprErros, i, GRID_ValorSugerido);
@@ -1227,7 +1227,7 @@ namespace DorsaNex
 
             for (i = sprErros.DataRowCnt; i >= 1; i--)
             {
-                if (Geral.g_Plataforma.Utils.FBool(stdSpread.GetGRID_ValorCelula(sprErros, i, 1)))
+                if (Geral.g_Plataforma.Utils.FBool(stdSpread.GetGRID_ValorCelula(sprErros, i, GRID_Executar)))
                 {
                     blnexec = true;
                     break;
@@ -1350,7 +1350,7 @@ namespace DorsaNex
         {
             sprErros.MaxRows = (0);
 
-            stdSpread.FormataCelulaGrelha(sprErros, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), GRID_Parametro1, -1, 5, false); // check box
+            stdSpread.FormataCelulaGrelha(sprErros, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, false); // check box
             sprErros.MaxRows = (50);
             GRID_BloqueiaGrelha(sprErros, 1, 1, sprErros.MaxRows, sprErros.MaxCols);
             stdSpread.GRIDLimpaGrelha(sprErros, false);
