@@ -272,18 +272,18 @@ namespace DorsaNex
             }
         }
 
-        void FormataTabs(int NumErros, int NumAvivos)
+        void FormataTabs(int NumErros, int NumAvisos)
         {
             // Actualiza os totais na 'tab'
             tabGeral.TabPages[0].Text = new string(' ', 1) + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16446), new object[] { NumErros });
-            tabGeral.TabPages[1].Text = new string(' ', 1) + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16447), new object[] { NumAvivos });
+            tabGeral.TabPages[1].Text = new string(' ', 1) + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16447), new object[] { NumAvisos });
 
-            if ((NumErros > 0) && (NumAvivos == 0))
+            if ((NumErros > 0) && (NumAvisos == 0))
             {
                 // Abre na situação de erros
                 tabGeral.SelectedIndex = 0;
             }
-            else if ((NumAvivos > 0) && (NumErros == 0))
+            else if ((NumAvisos > 0) && (NumErros == 0))
             {
                 // Abre na situação avisos
                 tabGeral.SelectedIndex = 1;
@@ -409,7 +409,7 @@ namespace DorsaNex
         /// <param name="Grelha"></param>
         void SeleccionarRegistos(UpgradeHelpers.Spread.FpSpread Grelha, bool Inverte = false)
         {
-            int Linha = 0, Col = 0, Col2 = 0, Row2 = 0;
+            int Col = 0, Linha = 0, Col2 = 0, Linha2 = 0;
 
             if (Grelha.SelectionCount == 0)
             {
@@ -419,14 +419,14 @@ namespace DorsaNex
             {
                 for (int i = 0; i <= Grelha.SelectionCount - 1; i++)
                 {
-                    Grelha.GetSelection(i, ref Linha, ref Col, ref Col2, ref Row2);
-                    if (Col == -1 && Row2 == -1)
+                    Grelha.GetSelection(i, ref Col, ref Linha, ref Col2, ref Linha2);
+                    if (Linha == -1 && Linha2 == -1)
                     {
-                        Col = 1;
-                        Row2 = Grelha.DataRowCnt;
+                        Linha = 1;
+                        Linha2 = Grelha.DataRowCnt;
                     }
 
-                    for (int j = Col; j <= Row2; j++)
+                    for (int j = Linha; j <= Linha2; j++)
                         SeleccionaRegisto(Grelha, j, Inverte);
                 }
             }
@@ -583,8 +583,8 @@ namespace DorsaNex
                         queryMessage = Geral.g_Plataforma.Strings.Formata(Geral.g_Motor.DSO.Plat.Localizacao.DaResStringApl(9956, "CBL"), new object[] { exercicioEconomico });
                         strQueryTaxonomia = DaSQL_CBL_SVAT_ValidaExercicio(exercicioEconomico, Geral.g_Motor.DSO.Plat.Localizacao.DaResStringApl(9957, "CBL"), queryMessage);
 
-                        DataTable resultTable3 = Geral.g_Motor.ConsultaDataTable(strQueryTaxonomia);
-                        lstErros = new DataView(resultTable3);
+                        DataTable resultTable = Geral.g_Motor.ConsultaDataTable(strQueryTaxonomia);
+                        lstErros = new DataView(resultTable);
 
                         // Erros
                         PreencheGrelha(sprErros, lstErros, limpaGrelhaErros);
@@ -599,8 +599,8 @@ namespace DorsaNex
                         queryMessage = Resources.SVAT_APRESLIQMISSING;
                         strQueryTaxonomia = DaSQL_CBL_SVAT_ValidaExercicio(exercicioEconomico, Geral.g_Motor.DSO.Plat.Localizacao.DaResStringApl(9959, "CBL"), queryMessage);
 
-                        DataTable resultTable4 = Geral.g_Motor.ConsultaDataTable(strQueryTaxonomia);
-                        lstErros = new DataView(resultTable4);
+                        DataTable resultTable = Geral.g_Motor.ConsultaDataTable(strQueryTaxonomia);
+                        lstErros = new DataView(resultTable);
 
                         // Erros
                         PreencheGrelha(sprErros, lstErros, limpaGrelhaErros);
@@ -1204,8 +1204,8 @@ namespace DorsaNex
             #endregion
 
             string strExec = "";
-            int lgcCorrecaoValExec = sprErros.DataRowCnt, i = 0;
-            for (i = 1; i <= lgcCorrecaoValExec; i++)
+            int lngLinhas = sprErros.DataRowCnt, i = 0;
+            for (i = 1; i <= lngLinhas; i++)
             {
                 if (Geral.g_Plataforma.Utils.FBool(stdSpread.GetGRID_ValorCelula(sprErros, i, GRID_Executar)))
                 {
