@@ -275,8 +275,8 @@ namespace DorsaNex
         void FormataTabs(int NumErros, int NumAvisos)
         {
             // Actualiza os totais na 'tab'
-            tabGeral.TabPages[0].Text = new string(' ', 1) + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16446), new object[] { NumErros });
-            tabGeral.TabPages[1].Text = new string(' ', 1) + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16447), new object[] { NumAvisos });
+            tabGeral.TabPages[0].Text = " " + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16446), new object[] { NumErros });
+            tabGeral.TabPages[1].Text = " " + Geral.g_Plataforma.Strings.Formata(Geral.g_Plataforma.Localizacao.DaResString("GCP", 16447), new object[] { NumAvisos });
 
             if ((NumErros > 0) && (NumAvisos == 0))
             {
@@ -323,9 +323,6 @@ namespace DorsaNex
         {
             DevExpress.XtraBars.BarItem Button = eventArgs.Item;
             StdPlatBE100.StdBESpread objSpread = null;
-            StdBETipos.StdSpreadOrderType enuOrdenacao;
-            StdBETipos.StdSpreadExportType enuExportacao;
-            StdBETipos.StdSpreadAction enuAccoes;
 
             try
             {
@@ -355,40 +352,30 @@ namespace DorsaNex
                         SeleccionarRegistos(objSpread.Grelha, true);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_ASCENDENTE":
-                        enuOrdenacao = StdBETipos.StdSpreadOrderType.spOrderAscending;
-                        objSpread.SentidoOrdenacao = enuOrdenacao;
+                        objSpread.SentidoOrdenacao = StdBETipos.StdSpreadOrderType.spOrderAscending;
                         Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActOrder);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_DESCENDENTE":
-                        enuOrdenacao = StdBETipos.StdSpreadOrderType.spOrderDescending;
-                        objSpread.SentidoOrdenacao = enuOrdenacao;
+                        objSpread.SentidoOrdenacao = StdBETipos.StdSpreadOrderType.spOrderDescending;
                         Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActOrder);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_ENVIAR":
-                        enuAccoes = StdBETipos.StdSpreadAction.spActPrint;
-                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, enuAccoes);
+                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActPrint);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_PROCURAR":
-                        enuAccoes = StdBETipos.StdSpreadAction.spActFind;
-                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, enuAccoes);
+                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActFind);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_HTML":
-                        enuExportacao = StdBETipos.StdSpreadExportType.spExpHTML;
-                        objSpread.TipoExportacao = enuExportacao;
-                        enuAccoes = StdBETipos.StdSpreadAction.spActExport;
-                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, enuAccoes);
+                        objSpread.TipoExportacao = StdBETipos.StdSpreadExportType.spExpHTML;
+                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActExport);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_MSWORD":
-                        enuExportacao = StdBETipos.StdSpreadExportType.spExpRTF;
-                        objSpread.TipoExportacao = enuExportacao;
-                        enuAccoes = StdBETipos.StdSpreadAction.spActExport;
-                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, enuAccoes);
+                        objSpread.TipoExportacao = StdBETipos.StdSpreadExportType.spExpRTF;
+                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActExport);
                         break;
                     case "ACTIVEBAR_POPCONTEXTO_MSEXCEL":
-                        enuExportacao = StdBETipos.StdSpreadExportType.spExpXLS;
-                        objSpread.TipoExportacao = enuExportacao;
-                        enuAccoes = StdBETipos.StdSpreadAction.spActExport;
-                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, enuAccoes);
+                        objSpread.TipoExportacao = StdBETipos.StdSpreadExportType.spExpXLS;
+                        Geral.g_Plataforma.Spread.ExecutaAccao(objSpread, StdBETipos.StdSpreadAction.spActExport);
                         break;
                     default:
                         break;
@@ -469,7 +456,7 @@ namespace DorsaNex
         void FormataGrelha(UpgradeHelpers.Spread.FpSpread spr)
         {
             string strValor = null;
-            bool blnEnconde = (spr.Name.ToUpper() == sprAvisos.Name.ToUpper()) ? true : false;
+            bool blnEnconde = spr.Name.ToUpper() == sprAvisos.Name.ToUpper();
 
             // uso padrão para grelhas
             Geral.g_Plataforma.Spread.FormatacaoStd(spr, true);
@@ -711,7 +698,7 @@ namespace DorsaNex
                 }
                 else
                 {
-                    i = (spr.DataRowCnt);
+                    i = spr.DataRowCnt;
                 }
 
                 spr.ReDraw = false;
@@ -785,7 +772,7 @@ namespace DorsaNex
                 }
                 else
                 {
-                    i = (spr.DataRowCnt);
+                    i = spr.DataRowCnt;
                 }
 
                 spr.ReDraw = false;
@@ -1095,7 +1082,7 @@ namespace DorsaNex
                     strMens = Geral.g_Plataforma.Localizacao.DaResString("GCP", 16499);
                     if (Strings.Len(ValorSugerido) > 0)
                     {
-                        strMens = strMens + new string(' ', 1) + Geral.g_Plataforma.Localizacao.DaResString("GCP", 16511);
+                        strMens = strMens + " " + Geral.g_Plataforma.Localizacao.DaResString("GCP", 16511);
                     }
 
                     break;
@@ -1112,7 +1099,7 @@ namespace DorsaNex
                     strMens = Geral.g_Plataforma.Localizacao.DaResString("GCP", 16503);
                     if (Strings.Len(ValorSugerido) > 0)
                     {
-                        strMens = strMens + new string(' ', 1) + Geral.g_Plataforma.Localizacao.DaResString("GCP", 16511);
+                        strMens = strMens + " " + Geral.g_Plataforma.Localizacao.DaResString("GCP", 16511);
                     }
 
                     break;
@@ -1238,8 +1225,6 @@ namespace DorsaNex
         void ExecutaCorrecao(string strExec)
         {
             StdPlatBS100.StdBSDialogoEspera DialogoEspera = null;
-            string strErro = "";
-            int intLocErro = 0;
             bool lgcTrans = false;
             try
             {
@@ -1257,9 +1242,8 @@ namespace DorsaNex
                 Geral.g_Plataforma.Dialogos.MostraMensagem((StdPlatBS100.StdBSTipos.TipoMsg)StdPlatBS100.StdBSConstantes.StdBSTipoMsgConstants.PRI_Informativa, Geral.g_Plataforma.Localizacao.DaResString("GCP", 16506), StdPlatBS100.StdBSTipos.IconId.PRI_Informativo, "", 1, false);
                 LimpaGrelhas();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                strErro = ex.Message;
                 if (lgcTrans)
                     Geral.g_Motor.DesfazTransaccao();
 
@@ -1291,14 +1275,12 @@ namespace DorsaNex
 
         void StdAplMostraErro(string sMensagem, int eIcon = (int)StdPlatBS100.StdBSTipos.IconId.PRI_Exclamacao, string sDetalhe = "")
         {
-            string strdestalhe = sDetalhe;
-
             Cursor = UpgradeHelpers.Helpers.ReflectionHelper.CursorDefault;
             Geral.g_Plataforma.Dialogos.TipoCaptionMsg = (StdPlatBS100.StdBSTipos.TipoCaptionMsg)StdPlatBS100.StdBSConstantes.TipoCaptionMsg.PRI_End;
             StdPlatBS100.StdBSTipos.IconId eIconOut = (StdPlatBS100.StdBSTipos.IconId)eIcon;
-            if (Strings.Len(strdestalhe) != 0)
+            if (Strings.Len(sDetalhe) != 0)
             {
-                Geral.g_Plataforma.Dialogos.MostraErro(sMensagem, eIconOut, strdestalhe);
+                Geral.g_Plataforma.Dialogos.MostraErro(sMensagem, eIconOut, sDetalhe);
             }
             else
             {
@@ -1348,17 +1330,17 @@ namespace DorsaNex
 
         void LimpaGrelhas(bool LimpaGrelhaAvisos = false)
         {
-            sprErros.MaxRows = (0);
+            sprErros.MaxRows = 0;
 
             stdSpread.FormataCelulaGrelha(sprErros, GRID_Executar, Geral.g_Plataforma.Localizacao.DaResString("GCP", 5429), 10, -1, (int)stdSpread.SS_CELL_TYPE_STATIC_TEXT, false); // check box
-            sprErros.MaxRows = (50);
+            sprErros.MaxRows = 50;
             GRID_BloqueiaGrelha(sprErros, 1, 1, sprErros.MaxRows, sprErros.MaxCols);
             stdSpread.GRIDLimpaGrelha(sprErros, false);
 
             if (LimpaGrelhaAvisos)
             {
-                sprAvisos.MaxRows = (0);
-                sprAvisos.MaxRows = (50);
+                sprAvisos.MaxRows = 0;
+                sprAvisos.MaxRows = 50;
                 stdSpread.GRIDLimpaGrelha(sprAvisos, false);
             }
 
