@@ -524,7 +524,7 @@ namespace DorsaNex{
 			if (Col <= 0)
 			{
 				//Distribuir o que falta por todas as colunas
-				float newLarguraCol = (float) System.Math.Floor((double) (newLarguraColuna / Colunas));
+				float newLarguraCol = (float) System.Math.Floor(newLarguraColuna / Colunas);
 				
 				foreach (FarPoint.Win.Spread.Column Cl in ((FarPoint.Win.Spread.FpSpread)objGrelha).ActiveSheet.Columns)
 				{
